@@ -142,7 +142,7 @@ namespace PESLib.Player
 			f[idx] = Convert.ToInt16(value).ToString();
 			for (int i = 0; i < 8; i++)
 			{
-				b += Convert.ToInt16(f[i].ToString()) << i;
+				b += Convert.ToInt16(f[i].ToString()) << (reverse ? i : 7 - i);
 			}
 			player[102] = Convert.ToByte(b);
 		}

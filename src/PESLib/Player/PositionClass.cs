@@ -2,7 +2,6 @@ using System;
 using System.CodeDom;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PESLib.Misc;
 
 namespace PESLib.Player {
     /// <summary>

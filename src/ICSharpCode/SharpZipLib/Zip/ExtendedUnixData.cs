@@ -227,7 +227,7 @@ namespace ICSharpCode.SharpZipLib.Zip
         /// <summary>
         /// Get/set the values to include.
         /// </summary>
-        private Flags Include
+        public Flags Include
         {
             get { return _include; }
             set { _include = value; }
