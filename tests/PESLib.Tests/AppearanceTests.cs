@@ -52,6 +52,18 @@ namespace PESLibTests
         }
 
         [Fact]
+        public void EarLengthEarWidthAndBootKeepTheirOwnBits()
+        {
+            Player p = Make(true);
+            p.Accessories.Boot = 9;
+            p.Appearance.Ears.Length = 5;
+            p.Appearance.Ears.Width = -4;
+            Assert.Equal(9, p.Accessories.Boot);
+            Assert.Equal(5, p.Appearance.Ears.Length);
+            Assert.Equal(-4, p.Appearance.Ears.Width);
+        }
+
+        [Fact]
         public void BeardRgbAndNumericRgbAgree()
         {
             AppearanceClass.BeardClass beard = Make(true).Appearance.Beard;

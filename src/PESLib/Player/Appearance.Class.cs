@@ -232,18 +232,14 @@ namespace PESLib.Player
 				set { SetValue(161,10,31,Mask31(FixValue(value,-15,15))); }
 			}
 
-			/// <summary>
-			/// Length and Width use the same location, offset and mask, so a write to either one
-			/// changes what both read.
-			/// </summary>
 			public int Length {
 				get { return Mask31(GetValue(150,8,31)); }
 				set { SetValue(150,8,31,Mask31(FixValue(value,-15,15))); }
 			}
 
 			public int Width {
-				get { return Mask31(GetValue(150,8,31)); }
-				set { SetValue(150,8,31,Mask31(FixValue(value,-15,15))); }
+				get { return Mask31(GetValue(152,8,31)); }
+				set { SetValue(152,8,31,Mask31(FixValue(value,-15,15))); }
 			}
 
 			public int Depth {
