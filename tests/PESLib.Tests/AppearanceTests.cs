@@ -21,6 +21,11 @@ namespace PESLibTests
             a.FaceMode = "special";
             Assert.Equal("Special", a.FaceMode);
             Assert.True(a.hasLinkedFace);
+            a.FaceMode = "Build";
+            Assert.Equal("Build", a.FaceMode);
+            a.FaceMode = "special";
+            a.FaceMode = "Default";
+            Assert.Equal("Default", a.FaceMode);
         }
 
         [Fact]

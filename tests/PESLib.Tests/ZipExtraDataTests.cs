@@ -31,6 +31,29 @@ namespace PESLibTests
             Assert.Equal(Created, b.CreateTime);
         }
 
+        [Fact]
+        public void SecondsCountFromTheUtcEpochOutsideUtc()
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                ExtendedUnixData a = new ExtendedUnixData();
+                a.Include = ExtendedUnixData.Flags.AccessTime;
+                Assert.Equal(new byte[] { 2, 0, 0, 0, 0 }, a.GetData());
+                a.SetData(new byte[] { 1, 0x80, 0x51, 1, 0 }, 0, 5);
+                Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), a.ModificationTime.ToUniversalTime());
+                a.ModificationTime = new DateTime(1970, 1, 3, 0, 0, 0, DateTimeKind.Utc);
+                Assert.Equal(new byte[] { 1, 0, 0xA3, 2, 0 }, a.GetData());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         [Theory]
         [InlineData(new byte[] { 2 })]
         [InlineData(new byte[] { 4, 1, 2, 3 })]

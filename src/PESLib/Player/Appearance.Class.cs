@@ -476,12 +476,17 @@ namespace PESLib.Player
 				// Matching ignores case. A string that matches none of the four names changes
 				// nothing.
 				if(value.ToLower().Equals("special")) SetValue(111,12,1,1);
-				if(value.ToLower().Equals("scan")) SetValue(111,13,1,1);
+				if(value.ToLower().Equals("scan")) {
+					SetValue(111,12,1,0);
+					SetValue(111,13,1,1);
+				}
 				if(value.ToLower().Equals("build")) {
+					SetValue(111,12,1,0);
 					SetValue(111,13,1,0);
 					SetValue(162,13,1,1);
 				}
 				if(value.ToLower().Equals("default")) {
+					SetValue(111,12,1,0);
 					SetValue(111,13,1,0);
 					SetValue(162,13,1,0);
 				}

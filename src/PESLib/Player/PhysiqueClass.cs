@@ -31,11 +31,11 @@ namespace PESLib.Player
             {
                 if (!(mode))
                 {
-                    SetValue(108, 10, 0x3f, value - 148);
+                    SetValue(108, 10, 0x3f, FixValue(value, 148, 211) - 148);
                 }
                 else
                 {
-                    SetValue(108, 8, 0x3f, value - 148);
+                    SetValue(108, 8, 0x3f, FixValue(value, 148, 211) - 148);
                 }
             }
         }

@@ -35,9 +35,9 @@ namespace ICSharpCode.SharpZipLib.Zip
         /// Only times whose flag is set are written by GetData; the others keep their defaults.
         /// </summary>
         Flags _include;
-        DateTime lastModificationTime_ = new DateTime(1970, 1, 1);
-        DateTime lastAccessTime_ = new DateTime(1970, 1, 1);
-        DateTime createTime_ = new DateTime(1970, 1, 1);
+        DateTime lastModificationTime_ = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        DateTime lastAccessTime_ = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        DateTime createTime_ = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         #endregion
 
         /// <summary>
@@ -76,19 +76,19 @@ namespace ICSharpCode.SharpZipLib.Zip
                     int iTime = helperStream.ReadLEInt();
                     // iTime counts seconds from the 1970-01-01 base and may be negative; 86400
                     // gives one day after the base, returned as local time.
-                    lastModificationTime_ = (new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime() + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
+                    lastModificationTime_ = (new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
                 }
 
                 if ((_include & Flags.AccessTime) != 0)
                 {
                     int iTime = helperStream.ReadLEInt();
-                    lastAccessTime_ = (new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime() + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
+                    lastAccessTime_ = (new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
                 }
 
                 if ((_include & Flags.CreateTime) != 0)
                 {
                     int iTime = helperStream.ReadLEInt();
-                    createTime_ = (new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime() + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
+                    createTime_ = (new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + new TimeSpan(0, 0, 0, iTime, 0)).ToLocalTime();
                 }
             }
         }
@@ -108,7 +108,7 @@ namespace ICSharpCode.SharpZipLib.Zip
                 // Must write in the same order SetData reads: modification, access, create.
                 if ((_include & Flags.ModificationTime) != 0)
                 {
-                    TimeSpan span = lastModificationTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime();
+                    TimeSpan span = lastModificationTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     // The cast drops fractions, so 90.7 seconds is stored as 90. The setters keep
                     // values within IsValidValue, so the seconds fit in an int.
                     int generalModificationTime = (int)span.TotalSeconds;
@@ -117,14 +117,14 @@ namespace ICSharpCode.SharpZipLib.Zip
 
                 if ((_include & Flags.AccessTime) != 0)
                 {
-                    TimeSpan span = lastAccessTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime();
+                    TimeSpan span = lastAccessTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     int generalModificationTime = (int)span.TotalSeconds;
                     helperStream.WriteLEInt(generalModificationTime);
                 }
 
                 if ((_include & Flags.CreateTime) != 0)
                 {
-                    TimeSpan span = createTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0).ToUniversalTime();
+                    TimeSpan span = createTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     int generalModificationTime = (int)span.TotalSeconds;
                     helperStream.WriteLEInt(generalModificationTime);
                 }
