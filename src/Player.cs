@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.Text;namespace PESLib.Player{
+namespace PESLib.Player{
 /// <summary>Player Class<para></para></summary>
 public sealed class Player: Main
 	{

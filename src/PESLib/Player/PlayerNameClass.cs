@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using System.Windows.Forms;
 
 namespace PESLib.Player
 {

@@ -1,7 +1,5 @@
 using System;
-using System.CodeDom;
 using System.ComponentModel;
-using System.Windows.Forms;
 
 namespace PESLib.Player {
     /// <summary>
