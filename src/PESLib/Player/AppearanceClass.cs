@@ -419,9 +419,9 @@ namespace PESLib.Player
 				// has its own location.
 				get { return Color.FromArgb(255,GetValue(127,8,255),GetValue(129,8,255),GetValue(131,8,255)); }
 				set {
-					SetValue(127,8,255,Convert.ToInt16(value.R));
-					SetValue(129,8,255,Convert.ToInt16(value.G));
-					SetValue(131,8,255,Convert.ToInt16(value.B));
+					SetValue(127,8,255,value.R);
+					SetValue(129,8,255,value.G);
+					SetValue(131,8,255,value.B);
 				}
 			}
 			/// <summary>Beard RGB Numeric Colour. Value Range: [0-16777215]</summary>
@@ -432,9 +432,9 @@ namespace PESLib.Player
 				set {
 					// Any bits above bit 23 are dropped by the shifts and the 255 masks, so only
 					// the low 24 bits are stored.
-					SetValue(127,8,255,Convert.ToInt16((value >> 16) & 255)); // R
-					SetValue(129,8,255,Convert.ToInt16((value >> 8) & 255)); // G
-					SetValue(131,8,255,Convert.ToInt16((value) & 255)); // B
+					SetValue(127,8,255,(value >> 16) & 255); // R
+					SetValue(129,8,255,(value >> 8) & 255); // G
+					SetValue(131,8,255,value & 255); // B
 				}
 			}
 			#endregion

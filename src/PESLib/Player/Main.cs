@@ -13,7 +13,7 @@ namespace PESLib.Player
 		#region Variable
 		internal readonly int nameSize = 46;
 		internal readonly int shirtSize = 16;
-		private static bool db = false;
+		private static bool disposed = false;
 		internal enum injury
 		{
 			C,
@@ -142,7 +142,7 @@ namespace PESLib.Player
 			f[idx] = Convert.ToInt16(value).ToString();
 			for (int i = 0; i < 8; i++)
 			{
-				b += Convert.ToInt16(f[i].ToString()) << (reverse ? i : 7 - i);
+				b += Convert.ToInt16(f[i]) << (reverse ? i : 7 - i);
 			}
 			player[102] = Convert.ToByte(b);
 		}
@@ -187,9 +187,9 @@ namespace PESLib.Player
 		}
 		protected void Dispose(bool disposing)
 		{
-			if (db) return;
+			if (disposed) return;
 
-			db = true;
+			disposed = true;
 		}
 	}
 }

@@ -117,7 +117,7 @@ namespace PESLib.Player
             }
             set
             {
-                player[0x44] = (byte)Convert.ToSByte((FixValue(value, 1, 8) - 1));
+                player[0x44] = (byte)(FixValue(value, 1, 8) - 1);
             }
         }
     }

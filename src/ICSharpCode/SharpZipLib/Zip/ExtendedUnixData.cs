@@ -111,22 +111,19 @@ namespace ICSharpCode.SharpZipLib.Zip
                     TimeSpan span = lastModificationTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     // The cast drops fractions, so 90.7 seconds is stored as 90. The setters keep
                     // values within IsValidValue, so the seconds fit in an int.
-                    int generalModificationTime = (int)span.TotalSeconds;
-                    helperStream.WriteLEInt(generalModificationTime);
+                    helperStream.WriteLEInt((int)span.TotalSeconds);
                 }
 
                 if ((_include & Flags.AccessTime) != 0)
                 {
                     TimeSpan span = lastAccessTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                    int generalModificationTime = (int)span.TotalSeconds;
-                    helperStream.WriteLEInt(generalModificationTime);
+                    helperStream.WriteLEInt((int)span.TotalSeconds);
                 }
 
                 if ((_include & Flags.CreateTime) != 0)
                 {
                     TimeSpan span = createTime_.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                    int generalModificationTime = (int)span.TotalSeconds;
-                    helperStream.WriteLEInt(generalModificationTime);
+                    helperStream.WriteLEInt((int)span.TotalSeconds);
                 }
                 // The result is 1 byte plus 4 bytes per included flag, so 1 to 13 bytes.
                 return ms.ToArray();
