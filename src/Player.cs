@@ -2,7 +2,7 @@ namespace PESLib.Player{
 /// <summary>Player Class<para></para></summary>
 public sealed class Player: Main
 	{
-		#region Static Fields
+		#region Fields
 		/// <summary>
 		/// Every section editor is created per Player and shares the record through Main.
 		/// </summary>

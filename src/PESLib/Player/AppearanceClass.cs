@@ -279,7 +279,7 @@ namespace PESLib.Player
 			}
 			
 			public NoseClass() : base() { }
-			#region Static Fields
+			#region Fields
 			/// <summary>
 			/// A single instance is created with the nose editor and shared by every caller that
 			/// reads Nose.Nostrill.
@@ -447,7 +447,7 @@ namespace PESLib.Player
 		/// </summary>
 		internal AppearanceClass():base() { }
 		#endregion
-		#region Static Fields
+		#region Fields
 		/// <summary>
 		/// Each editor is its own instance created together with this object.
 		/// </summary>
