@@ -20,8 +20,7 @@ namespace PESLib.Player
             {
                 // new char[1] holds a single '\0', so the decoded text is cut at the first zero
                 // byte.
-                string[] strArray = new UTF8Encoding().GetString(player, 4, nameSize).Split(new char[1]);
-                return strArray[0];
+                return new UTF8Encoding().GetString(player, 4, nameSize).Split(new char[1])[0];
             }
             set
             {
@@ -39,8 +38,7 @@ namespace PESLib.Player
         {
             get
             {
-                string[] strArray = new UTF8Encoding().GetString(player, 50, shirtSize).Split(new char[1]);
-                return strArray[0];
+                return new UTF8Encoding().GetString(player, 50, shirtSize).Split(new char[1])[0];
             }
             set
             {
