@@ -25,11 +25,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? ((GetValue(108, 10, 0x3f)) + 148) : ((GetValue(108, 8, 0x3f)) + 148));
+                return !mode ? GetValue(108, 10, 0x3f) + 148 : GetValue(108, 8, 0x3f) + 148;
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(108, 10, 0x3f, FixValue(value, 148, 211) - 148);
                 }
@@ -46,11 +46,11 @@ namespace PESLib.Player
             {
                 // When mode is true, the weight takes the whole byte at 109 instead of a bit
                 // field.
-                return ((!(mode)) ? (GetValue(109, 9, 0x7f)) : player[109]);
+                return !mode ? GetValue(109, 9, 0x7f) : player[109];
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(109, 9, 0x7f, value);
                 }
@@ -72,11 +72,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(154, 8, 15)) : Mask15(GetValue(154, 12, 15)));
+                return !mode ? Mask15(GetValue(154, 8, 15)) : Mask15(GetValue(154, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     // Every measurement setter passes the same -7 and 7 bounds to FixValue and
                     // then applies Mask15, and every getter applies Mask15 to the stored value.
@@ -93,11 +93,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(154, 12, 15)) : Mask15(GetValue(154, 8, 15)));
+                return !mode ? Mask15(GetValue(154, 12, 15)) : Mask15(GetValue(154, 8, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(154, 12, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -116,11 +116,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(158, 12, 15)) : Mask15(GetValue(158, 8, 15)));
+                return !mode ? Mask15(GetValue(158, 12, 15)) : Mask15(GetValue(158, 8, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(158, 12, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -135,11 +135,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(158, 8, 15)) : Mask15(GetValue(158, 12, 15)));
+                return !mode ? Mask15(GetValue(158, 8, 15)) : Mask15(GetValue(158, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(158, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -157,11 +157,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(155, 8, 15)) : Mask15(GetValue(155, 12, 15)));
+                return !mode ? Mask15(GetValue(155, 8, 15)) : Mask15(GetValue(155, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(155, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -179,11 +179,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(156, 12, 15)) : Mask15(GetValue(156, 8, 15)));
+                return !mode ? Mask15(GetValue(156, 12, 15)) : Mask15(GetValue(156, 8, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(156, 12, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -198,11 +198,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(155, 12, 15)) : Mask15(GetValue(155, 8, 15)));
+                return !mode ? Mask15(GetValue(155, 12, 15)) : Mask15(GetValue(155, 8, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(155, 12, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -217,11 +217,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(156, 8, 15)) : Mask15(GetValue(156, 12, 15)));
+                return !mode ? Mask15(GetValue(156, 8, 15)) : Mask15(GetValue(156, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(156, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -239,7 +239,7 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(157, 12, 15)) : Mask15(GetValue(157, 8, 15)));
+                return !mode ? Mask15(GetValue(157, 12, 15)) : Mask15(GetValue(157, 8, 15));
             }
             set
             {
@@ -260,11 +260,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(157, 8, 15)) : Mask15(GetValue(157, 12, 15)));
+                return !mode ? Mask15(GetValue(157, 8, 15)) : Mask15(GetValue(157, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(157, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -282,11 +282,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(159, 12, 15)) : Mask15(GetValue(159, 8, 15)));
+                return !mode ? Mask15(GetValue(159, 12, 15)) : Mask15(GetValue(159, 8, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(159, 12, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -301,11 +301,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(110, 8, 15)) : Mask15(GetValue(110, 12, 15)));
+                return !mode ? Mask15(GetValue(110, 8, 15)) : Mask15(GetValue(110, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(110, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
@@ -320,11 +320,11 @@ namespace PESLib.Player
         {
             get
             {
-                return ((!(mode)) ? Mask15(GetValue(159, 8, 15)) : Mask15(GetValue(159, 12, 15)));
+                return !mode ? Mask15(GetValue(159, 8, 15)) : Mask15(GetValue(159, 12, 15));
             }
             set
             {
-                if (!(mode))
+                if (!mode)
                 {
                     SetValue(159, 8, 15, Mask15(FixValue(value, -7, 7)));
                 }
